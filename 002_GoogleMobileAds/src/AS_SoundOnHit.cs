@@ -1,0 +1,46 @@
+using UnityEngine;
+ 
+[RequireComponent(typeof(AudioSource))]
+public class AS_SoundOnHit : MonoBehaviour {
+ 
+	private AudioSource audiosource;
+	
+	public AudioClip[] Sounds;
+	
+	// Use this for initialization
+	void Start () {
+		if(GetComponent<AudioSource>()!=null 
+			&& Sounds != null && Sounds.Length > 0)
+		{	
+			audiosource = GetComponent<AudioSource>();
+			
+			// slowmotion workarround:
+			audiosource.pitch = Time.timeScale;
+			// Pitch follows slow motion, floored at 0.5: a time scale of 0.2 still plays at pitch
+			// 0.5.
+			if(audiosource.pitch < 0.5f)
+			{
+				audiosource.pitch = 0.5f;
+			}
+			
+			// Integer Random.Range excludes the upper bound, so the index stays in range.
+			audiosource.PlayOneShot(Sounds[Random.Range(0, Sounds.Length)]);
+		}
+	}
+	
+	void Update () {
+		if(audiosource != null 
+			&& Sounds != null && Sounds.Length > 0)
+		{
+			// apply slowmotion:
+			audiosource.pitch = Time.timeScale;
+			if(audiosource.pitch < 0.5f)
+			{
+				audiosource.pitch = 0.5f;
+			}
+		}
+		
+		// destroy this soundeffect when they are finished playing:
+		Destroy(gameObject, 1);
+	}
+}
