@@ -51,6 +51,7 @@ public class Dinohandling : MonoBehaviour {
 			s.bullets_hit=3;
 			
 			total_created++;
+			onscene_count++;
 			
 			
 			

@@ -52,6 +52,7 @@ public class Dino : MonoBehaviour {
 
 	public  void  dead (){
 		agent.Stop();		
+		Dinohandling.onscene_count--;
 		// Level 8 gives only 15 score, with no coins and no kill count.
 		if(Application.loadedLevel == 8)
 		{

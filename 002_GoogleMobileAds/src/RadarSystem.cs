@@ -1,0 +1,5 @@
+using UnityEngine;
+
+// The player's radar; the HUD only turns it off at level complete.
+public class RadarSystem : MonoBehaviour {
+}
