@@ -64,7 +64,10 @@ public static class Scenes {
 		dino.AddComponent<Animation>();
 		dino.AddComponent<NavMeshAgent>();
 		dino.AddComponent<Collider>().radius = 3;
-		Blank(dino.AddComponent<Dino>()).distance = 100;
+		Dino creature = Blank(dino.AddComponent<Dino>());
+		creature.distance = 100;
+		creature.hit_distance = 10;
+		creature.speed = 10;
 
 		GameObject pack = Host.Prefab("Health pack");
 		pack.AddComponent<Collider>().radius = 1;

@@ -152,6 +152,7 @@ public class GameTests : IDisposable {
 		Assert.Equal(new[] { "PlayGameServices.showLeaderboards" }, Host.log);
 	}
 
+	// Results 1, 2 and 4 run through the menu, game-over and survival tests.
 	[Fact]
 	public void Ad_completion_completes_the_level_for_result_3_and_ignores_an_unknown_result () {
 		Begin(true);
@@ -372,6 +373,7 @@ public class GameTests : IDisposable {
 		Host.Run(1);
 		Assert.Equal(0, player.position.y);
 		Tap("fir");
+		Host.Drag(600, 357, 720, 357);
 		Assert.Single(Host.objects, g => g.name == "Bullet(Clone)");
 		Camera camera = view.GetComponent<Camera>();
 		Host.Run(1);
@@ -387,11 +389,12 @@ public class GameTests : IDisposable {
 		Assert.False(gui_script.ShowZoomSlider);
 		Tap("gameplay_skin[6]");
 		Host.Run(1);
+		Vector3 facing = player.forward;
 		Host.Drag(300, 240, 400, 200);
 		Host.Key("Jump");
 		Host.Tap(720, 357);
 		Host.Tap(716, 225);
-		Assert.Equal((0.3f, 0f, 60f), ((float)Math.Round(player.forward.x, 1), player.position.y, camera.fieldOfView));
+		Assert.Equal((facing, 0f, 60f), (player.forward, player.position.y, camera.fieldOfView));
 		Assert.Empty(Host.objects.Where(g => g.name == "Bullet(Clone)"));
 	}
 

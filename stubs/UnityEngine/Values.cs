@@ -11,6 +11,7 @@ namespace UnityEngine {
 		public static Vector2 operator + (Vector2 a, Vector2 b) => new Vector2(a.x + b.x, a.y + b.y);
 		public static Vector2 operator - (Vector2 a, Vector2 b) => new Vector2(a.x - b.x, a.y - b.y);
 		public static Vector2 operator * (Vector2 a, float f) => new Vector2(a.x * f, a.y * f);
+		public override string ToString () => $"({x}, {y})";
 	}
 
 	public record struct Vector3 (float x, float y, float z) {
@@ -23,6 +24,7 @@ namespace UnityEngine {
 		public static Vector3 operator + (Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
 		public static Vector3 operator - (Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
 		public static Vector3 operator * (Vector3 a, float f) => new Vector3(a.x * f, a.y * f, a.z * f);
+		public override string ToString () => $"({x}, {y}, {z})";
 	}
 
 	// A unit quaternion; Euler angles in degrees turn about z, then x, then y, as in Unity.
