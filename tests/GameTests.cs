@@ -259,7 +259,6 @@ public class GameTests : IDisposable {
 	public void Spawner_times_its_creatures_avoids_a_repeated_point_caps_them_at_10_and_brings_packs () {
 		Begin(false);
 		Level(2);
-		Dinohandling spawner = Host.objects.Find(g => g.name == "Dinohandling").GetComponent<Dinohandling>();
 		List<(float time, Vector3 at)> spawns = new List<(float, Vector3)>();
 		List<Dino> seen = new List<Dino>();
 		bool kill = true;
@@ -294,7 +293,8 @@ public class GameTests : IDisposable {
 	public void Creature_chases_bites_patrols_and_dies_after_its_hits () {
 		Begin(false);
 		Level(2);
-		Dino dino = Creature(Quiet(), new Vector3(0, 0, 50));
+		Dinohandling spawner = Quiet();
+		Dino dino = Creature(spawner, new Vector3(0, 0, 50));
 		Host.Run(1);
 		Assert.InRange(dino.transform.position.z, 39, 41);
 		Assert.Equal("run", dino.GetComponent<Animation>().clip);
@@ -316,7 +316,7 @@ public class GameTests : IDisposable {
 		Host.Run(0.2f);
 		Assert.DoesNotContain(dino.gameObject, Host.objects);
 
-		Dino walker = Creature(Quiet(), new Vector3(200, 0, 0));
+		Dino walker = Creature(spawner, new Vector3(200, 0, 0));
 		walker.is_run = false;
 		walker.is_move = true;
 		walker.move_point1 = new GameObject("A").transform;
