@@ -4,6 +4,8 @@ using UnityEngine;
 public class AS_SoundOnHit : MonoBehaviour {
  
 	private AudioSource audiosource;
+	// seconds this soundeffect lives: one, or the played clip's length when longer
+	private float life = 1;
 	
 	public AudioClip[] Sounds;
 	
@@ -24,7 +26,12 @@ public class AS_SoundOnHit : MonoBehaviour {
 			}
 			
 			// Integer Random.Range excludes the upper bound, so the index stays in range.
-			audiosource.PlayOneShot(Sounds[Random.Range(0, Sounds.Length)]);
+			AudioClip clip = Sounds[Random.Range(0, Sounds.Length)];
+			audiosource.PlayOneShot(clip);
+			if(clip.length > life)
+			{
+				life = clip.length;
+			}
 		}
 	}
 	
@@ -41,6 +48,6 @@ public class AS_SoundOnHit : MonoBehaviour {
 		}
 		
 		// destroy this soundeffect when they are finished playing:
-		Destroy(gameObject, 1);
+		Destroy(gameObject, life);
 	}
 }

@@ -133,7 +133,9 @@ namespace UnityEngine {
 		}
 	}
 
-	public class AudioClip : Object { }
+	public class AudioClip : Object {
+		public float length;
+	}
 
 	public class AudioSource : Behaviour {
 		public float volume = 1, pitch = 1;
