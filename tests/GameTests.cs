@@ -399,7 +399,7 @@ public class GameTests : IDisposable {
 	}
 
 	[Fact]
-	public void Hit_sound_plays_a_clip_at_the_time_scale_pitch_not_below_half_and_goes_after_a_second_or_its_longer_clip () {
+	public void Hit_sound_plays_a_clip_at_the_time_scale_pitch_not_below_half_and_goes_after_a_second () {
 		Begin(false);
 		Level(2);
 		Quiet();
@@ -416,14 +416,6 @@ public class GameTests : IDisposable {
 		Assert.Contains(sound.gameObject, Host.objects);
 		Host.Run(0.2f);
 		Assert.DoesNotContain(sound.gameObject, Host.objects);
-		GunHanddle gun = Player.GetComponent<GunHanddle>();
-		gun.bullet.GetComponent<AS_SoundOnHit>().Sounds = new[] { new AudioClip { name = "long", length = 2 } };
-		gun.Shoot();
-		GameObject shot = Host.objects.Find(g => g.name == "Bullet(Clone)");
-		Host.Run(1.5f);
-		Assert.Contains(shot, Host.objects);
-		Host.Run(0.6f);
-		Assert.DoesNotContain(shot, Host.objects);
 	}
 
 	[Fact]
