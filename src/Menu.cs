@@ -27,7 +27,7 @@ public class Menu : MonoBehaviour
 	private bool is_mode;
 	private bool is_level;
 	private bool is_exit;
-	private bool is_laoding;
+	private bool is_loading;
 	private bool show_popup;
 	private bool is_invoke;
 	private int last;
@@ -94,7 +94,7 @@ public class Menu : MonoBehaviour
 		is_mode = false;
 		is_level = false;
 		is_exit = false;
-		is_laoding = false;
+		is_loading = false;
 		show_popup = false;
 		is_invoke = true;
 		bar_no = 1;
@@ -150,7 +150,7 @@ public class Menu : MonoBehaviour
 			mode ();
 		} else if (is_level) {
 			levelMap ();
-		} else if (is_laoding) {
+		} else if (is_loading) {
 			loading ();
 		} else if (is_exit) {
 			exit ();
@@ -323,14 +323,14 @@ public class Menu : MonoBehaviour
 		if (GUI.Button (new Rect (Screen.width * 0.05f, Screen.height * 0.4f, Screen.width * 0.14f, Screen.height * 0.28f), (""), 
 		                myskin.customStyles [15])) {
 			is_level = false;
-			is_laoding = true;
+			is_loading = true;
 			scene_no = 2;
 		}
 		if (last >= 2) {
 			if (GUI.Button (new Rect (Screen.width * 0.19f, Screen.height * 0.28f, Screen.width * 0.14f, Screen.height * 0.28f), (""), 
 			                myskin.customStyles [16])) {
 				is_level = false;
-				is_laoding = true;
+				is_loading = true;
 				scene_no = 3;
 			}
 		} else {
@@ -343,7 +343,7 @@ public class Menu : MonoBehaviour
 			if (GUI.Button (new Rect (Screen.width * 0.33f, Screen.height * 0.4f, Screen.width * 0.14f, Screen.height * 0.28f), (""), 
 			                myskin.customStyles [17])) {
 				is_level = false;
-				is_laoding = true;
+				is_loading = true;
 				scene_no = 4;
 			}
 		} else {
@@ -356,7 +356,7 @@ public class Menu : MonoBehaviour
 			if (GUI.Button (new Rect (Screen.width * 0.47f, Screen.height * 0.28f, Screen.width * 0.14f, Screen.height * 0.28f), (""), 
 			                myskin.customStyles [18])) {
 				is_level = false;
-				is_laoding = true;
+				is_loading = true;
 				scene_no = 5;
 			}
 		} else {
@@ -369,7 +369,7 @@ public class Menu : MonoBehaviour
 			if (GUI.Button (new Rect (Screen.width * 0.61f, Screen.height * 0.4f, Screen.width * 0.14f, Screen.height * 0.28f), (""), 
 			                myskin.customStyles [19])) {
 				is_level = false;
-				is_laoding = true;
+				is_loading = true;
 				scene_no = 6;
 			}
 		} else {
@@ -382,7 +382,7 @@ public class Menu : MonoBehaviour
 			if (GUI.Button (new Rect (Screen.width * 0.75f, Screen.height * 0.28f, Screen.width * 0.14f, Screen.height * 0.28f), (""), 
 			                myskin.customStyles [20])) {
 				is_level = false;
-				is_laoding = true;
+				is_loading = true;
 				scene_no = 7;
 			}
 		} else {
@@ -600,7 +600,7 @@ public class Menu : MonoBehaviour
 	public void StartLoading()
 	{
 		is_level = false;
-		is_laoding = true;
+		is_loading = true;
 	}
 
 	/// <summary>
@@ -625,6 +625,6 @@ public class Menu : MonoBehaviour
 	public void StartSurvivalLoading()
 	{
 		is_mode = false;
-		is_laoding = true;
+		is_loading = true;
 	}
 }
