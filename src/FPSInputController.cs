@@ -10,7 +10,7 @@ public class FPSInputController : MonoBehaviour
     TouchScreenVal touchAim;
     TouchScreenVal touchShoot;
     TouchScreenVal touchZoom;
-    private static float time1 = 0;
+    private static float lastZoomTime = 0;
     // Use this for initialization
     void Start()
     {
@@ -50,11 +50,11 @@ public class FPSInputController : MonoBehaviour
             {
                 gunHanddle.Shoot();
             }
-            // time1 is static, so the 0.9 second gap between zooms is shared by every instance and
-            // kept across scene loads; a press inside the gap is dropped.
-            if (touchZoom.OnTouchPress() && Time.time - time1 >= 0.9)
+            // lastZoomTime is static, so the 0.9 second gap between zooms is shared by every instance
+            // and kept across scene loads; a press inside the gap is dropped.
+            if (touchZoom.OnTouchPress() && Time.time - lastZoomTime >= 0.9)
             {
-                time1 = Time.time;
+                lastZoomTime = Time.time;
                 gunHanddle.Zoom();
             }
             #endregion
